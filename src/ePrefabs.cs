@@ -1,0 +1,6 @@
+public enum ePrefabs
+{
+    ArcherTower,
+    CannonTower,
+    MagicTower,
+}
