@@ -31,7 +31,7 @@ public class GA_FREE_Demo00 : MonoBehaviour
         GameObject go = GameObject.Find("Panel (Middle Center)");
         // If the panel is missing, both moves are skipped, but the scene still loads after the
         // waits.
-        if ((bool)go)
+        if (go)
         {
             GUIAnimSystemFREE.Instance.MoveIn(go.transform, true);
         }
@@ -40,7 +40,7 @@ public class GA_FREE_Demo00 : MonoBehaviour
 
 
         // Move out Demo text and entire content.
-        if ((bool)go)
+        if (go)
         {
             GUIAnimSystemFREE.Instance.MoveOut(go.transform, true);
         }
