@@ -365,8 +365,7 @@ namespace GameDataEditor
         public GDEWaveData DeepClone()
         {
             // Copying the lists is all the depth there is, since they hold only ints and strings.
-            GDEWaveData clone = ShallowClone();
-            return clone;
+            return ShallowClone();
         }
         #endregion
 
